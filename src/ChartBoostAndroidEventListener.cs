@@ -1,0 +1,9 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Empty hook; adds nothing beyond MonoBehaviour.
+/// </summary>
+public class ChartBoostAndroidEventListener : MonoBehaviour
+{
+}

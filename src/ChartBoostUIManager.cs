@@ -1,0 +1,10 @@
+using UnityEngine;
+using Prime31;
+
+
+/// <summary>
+/// Empty hook; adds nothing beyond MonoBehaviourGUI.
+/// </summary>
+public class ChartBoostUIManager : MonoBehaviourGUI
+{
+}
