@@ -183,6 +183,31 @@ public class ColoringApplication : MonoBehaviour {
 		}
 	}
 	
+	void CheckMenuSelection() {
+		
+		RaycastHit hit;
+		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+		
+		for (int i = 1; i<=16; i++) {
+			GameObject g = GameObject.Find("Color-"+i);
+			if (g != null && g.collider.Raycast(ray, out hit, Mathf.Infinity)) {
+				selectColor(g, i);
+			}
+		}
+		for (int i = 1; i<=4; i++) {
+			GameObject g = GameObject.Find("Brush-"+i);
+			if (g != null && g.collider.Raycast(ray, out hit, Mathf.Infinity)) {
+				selectBrush(g, i);
+			}
+		}
+		if (draw.collider.Raycast(ray, out hit, Mathf.Infinity)) {
+			selectDraw();
+		}
+		if (fill.collider.Raycast(ray, out hit, Mathf.Infinity)) {
+			selectFill();
+		}
+	}
+	
 	// Update is called once per frame
 	void Update () {
 		// While either overlay is up, the cube also stops turning.
@@ -210,6 +235,7 @@ public class ColoringApplication : MonoBehaviour {
 		} else {
 			if (Input.GetMouseButtonDown(0)) {
 				CheckCubeImageTransfer();
+				CheckMenuSelection();
 			} else if (ColoringApplication.pictureChanged) {
 				ColoringApplication.pictureChanged = false;
 				

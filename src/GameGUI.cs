@@ -34,6 +34,7 @@ public class GameGUI : MonoBehaviour {
 	public static bool escPaused;
 	public static bool screenDraw;
 	public static bool showDrawingMenu;
+	public GUISkin guiskin;
 
 	void Awake () {
 		// Check if the app is new
@@ -97,6 +98,33 @@ public class GameGUI : MonoBehaviour {
 
 	void Update () {
 		
+	}
+
+	void OnGUI() {
+		float ratioX = Screen.width / 1920.0f;
+		float ratioY = Screen.height / 1080.0f;
+
+		GUI.skin = guiskin;
+
+		if(showDrawingMenu) {
+			if(GUI.Button(new Rect(30 * ratioX,30 * ratioY,118 * ratioX, 118*ratioY),string.Empty, "back_button")) {
+				SwitchToVillageMode(letterOn);
+			}
+		}
+
+		if(!isDrawing) {
+			if(GUI.Button(new Rect(901 * ratioX,932 * ratioY,118 * ratioX, 118*ratioY),string.Empty, "draw_button")) {
+				SwitchToDrawingMode(letterOn);
+			}
+
+			if(GUI.Button(new Rect(1772 * ratioX,932 * ratioY,118 * ratioX, 118*ratioY),string.Empty, "next_button")) {
+				goToNextHouse();
+			}
+
+			if(GUI.Button(new Rect(30 * ratioX,30 * ratioY,118 * ratioX, 118*ratioY),string.Empty, "home_button")) {
+				goBackToA();
+			}
+		}
 	}
 
 	public void SwitchToDrawingMode(int letter) {

@@ -1,5 +1,23 @@
 using UnityEngine;
 
+public enum Version
+{
+	full,
+	free,
+}
+
+public enum AndroidVersion
+{
+	samsung,
+}
+
+public enum OtherVersion
+{
+	w7partner,
+	obberen,
+	kidzplace,
+}
+
 public class GamePlay : MonoBehaviour {
 	public static Version version = Version.full;
 	public static AndroidVersion androidversion = AndroidVersion.samsung;
