@@ -21,8 +21,8 @@ namespace UnityEngine {
 			} else if (File.Exists (file + ".png")) {
 				ImageResult image = ImageResult.FromMemory (File.ReadAllBytes (file + ".png"), ColorComponents.RedGreenBlueAlpha);
 				Texture2D texture = new Texture2D (image.Width, image.Height);
+				byte[] d = image.Data;
 				for (int i = 0; i < image.Width * image.Height; i++) {
-					byte[] d = image.Data;
 					texture.SetPixel (i % image.Width, image.Height - 1 - i / image.Width, new Color (d[i * 4] / 255f, d[i * 4 + 1] / 255f, d[i * 4 + 2] / 255f, d[i * 4 + 3] / 255f));
 				}
 				asset = texture;
