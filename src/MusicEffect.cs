@@ -22,13 +22,13 @@ public class MusicEffect : MonoBehaviour
 			{
 				isMute = PlayerPrefs.GetInt ("MusicOn", 0) == 1;
 
-				if(GamePlay.otherversion == OtherVersion.obberen) {
-					isMute = false;
-				}
-
 				gameobject = (GameObject)Instantiate (Resources.Load ("MusicEffect"));
 				gameobject.name = "MusicEffect";
 				gameobject.transform.localPosition = new Vector3 (0, 0, 0);
+
+				if(GamePlay.otherversion == OtherVersion.obberen) {
+					isMute = false;
+				}
 				
 				instance = gameobject.GetComponent<MusicEffect> ();
 				instance._audio = gameobject.GetComponent<AudioSource> ();

@@ -90,17 +90,18 @@ public class SoundEffect : MonoBehaviour
 				// reads as 0, so a fresh install starts unmuted.
 				isMute = (PlayerPrefs.GetInt("SoundOn", 0) == 1);
 
+				// The prefab at Resources/SoundEffect must carry both a SoundEffect and an
+				// AudioSource component. Lines 35 and 36 read them without null checks.
+				gameObject = (GameObject)Instantiate(Resources.Load("SoundEffect"));
+				gameObject.name = "SoundEffect";
+				gameObject.transform.localPosition = new Vector3(0, 0, 0);
+
 				// This edition always starts with sound enabled, whatever the stored setting says.
 				if (GamePlay.otherversion == OtherVersion.obberen)
 				{
 					isMute = false;
 				}
 
-				// The prefab at Resources/SoundEffect must carry both a SoundEffect and an
-				// AudioSource component. Lines 35 and 36 read them without null checks.
-				gameObject = (GameObject)Instantiate(Resources.Load("SoundEffect"));
-				gameObject.name = "SoundEffect";
-				gameObject.transform.localPosition = new Vector3(0, 0, 0);
 				SoundEffect.instance = gameObject.GetComponent<SoundEffect>();
 				SoundEffect.instance._audio = gameObject.GetComponent<AudioSource>();
 				// This keeps the single player alive across scene loads, so later lookups find it

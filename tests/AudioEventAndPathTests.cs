@@ -22,6 +22,12 @@ public class AudioEventAndPathTests {
 		MusicEffect.Play (Music.menumusic);
 		MusicEffect.isMute = false;
 		Assert.False (audio.isPlaying);
+		MusicEffect.Instance.gameObject.SetActive (false);
+		PlayerPrefs.SetInt ("MusicOn", 1);
+		GamePlay.otherversion = OtherVersion.obberen;
+		MusicEffect.Play (Music.menumusic);
+		GamePlay.otherversion = OtherVersion.w7partner;
+		Assert.True (MusicEffect.Instance._audio.isPlaying);
 	}
 
 	[Fact]
@@ -39,6 +45,12 @@ public class AudioEventAndPathTests {
 		SoundEffect.Play (Sound.b);
 		SoundEffect.isMute = false;
 		Assert.False (audio.isPlaying);
+		SoundEffect.Instance.gameObject.SetActive (false);
+		PlayerPrefs.SetInt ("SoundOn", 1);
+		GamePlay.otherversion = OtherVersion.obberen;
+		SoundEffect.Play (Sound.a);
+		GamePlay.otherversion = OtherVersion.w7partner;
+		Assert.True (SoundEffect.Instance._audio.isPlaying);
 	}
 
 	[Fact]
