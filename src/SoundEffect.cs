@@ -361,7 +361,7 @@ public class SoundEffect : MonoBehaviour
 		_audio.ignoreListenerVolume = true;
 		// Doppler is off, so movement of the object or the listener never shifts the pitch of a
 		// cue.
-		_audio.dopplerLevel = (float)0.0; //value between 0.0 and 5.0
+		_audio.dopplerLevel = 0f; //value between 0.0 and 5.0
 		_audio.rolloffMode = AudioRolloffMode.Linear;
 		_audio.velocityUpdateMode = AudioVelocityUpdateMode.Fixed;
 	}
@@ -377,7 +377,7 @@ public class SoundEffect : MonoBehaviour
 		setAudioDefaults();
 		// The click is the only cue played at half volume. This line must stay after
 		// setAudioDefaults, which sets the volume back to 1.
-		_audio.volume = (float)0.5;
+		_audio.volume = 0.5f;
 		// isMute is checked at play time, so changing it takes effect on the next cue without
 		// reloading anything.
 		if (!isMute)
