@@ -91,7 +91,7 @@ public class SoundEffect : MonoBehaviour
 				isMute = (PlayerPrefs.GetInt("SoundOn", 0) == 1);
 
 				// The prefab at Resources/SoundEffect must carry both a SoundEffect and an
-				// AudioSource component. Lines 35 and 36 read them without null checks.
+				// AudioSource component. The GetComponent calls below read them unchecked.
 				gameObject = (GameObject)Instantiate(Resources.Load("SoundEffect"));
 				gameObject.name = "SoundEffect";
 				gameObject.transform.localPosition = new Vector3(0, 0, 0);
