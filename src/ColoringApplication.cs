@@ -87,9 +87,9 @@ public class ColoringApplication : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	
-		this.draw = GameObject.Find("Draw").gameObject;
-		this.fill = GameObject.Find("Fill").gameObject;
-		this.cube = GameObject.Find("Cube").gameObject;
+		this.draw = GameObject.Find("Draw");
+		this.fill = GameObject.Find("Fill");
+		this.cube = GameObject.Find("Cube");
 	
 		// Sets up the colors
 		
@@ -99,7 +99,7 @@ public class ColoringApplication : MonoBehaviour {
 		
 		// 22 is the brush 3 size in selectBrush, so Brush-3 is the icon marked selected.
 		picture.brushSize = 22;
-		GameObject.Find("Brush-3").gameObject.renderer.material.mainTexture = brush_selected;
+		GameObject.Find("Brush-3").renderer.material.mainTexture = brush_selected;
 		
 		if (mode == "draw") {
 			picture.type = CPKPicture.CPKColouringType.DRAW;

@@ -69,7 +69,7 @@ public class GameGUI : MonoBehaviour {
 			}
 			
 			MusicEffect.Play (Music.gamemusic);
-			fantasyVillage.gameObject.SetActive (true);
+			fantasyVillage.SetActive (true);
 			villageCamera.enabled = true;
 			coloringCamera.enabled = false;
 			screenDraw = false;
@@ -145,14 +145,14 @@ public class GameGUI : MonoBehaviour {
 		coloringCamera.enabled = true;
 		villageCamera.enabled = false;
 		// Hiding the village keeps its houses out of the coloring view.
-		fantasyVillage.gameObject.SetActive (false);
+		fantasyVillage.SetActive (false);
 		Camera.SetupCurrent(coloringCamera);
 		isDrawing = true;
 		showDrawingMenu = true;
 	}
 	
 	public void SwitchToVillageMode(int letter) {
-		fantasyVillage.gameObject.SetActive (true);
+		fantasyVillage.SetActive (true);
 		villageCamera.enabled = true;
 		coloringCamera.enabled = false;
 		screenDraw = false;

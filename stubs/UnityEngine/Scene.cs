@@ -39,7 +39,6 @@ namespace UnityEngine {
 			}
 		}
 
-		public GameObject gameObject { get { return this; } }
 		public Renderer renderer { get { return GetComponent<Renderer> (); } }
 		public Collider collider { get { return GetComponent<Collider> (); } }
 		public bool active { get { return activeSelf; } set { activeSelf = value; } }
