@@ -18,8 +18,6 @@ public class Localizations : MonoBehaviour {
 	/// Always returns the same text; systemLanguage is not consulted.
 	/// </summary>
 	public static string GetSpeechBubble() {
-		string tips = "#基本的英语单词和字母#";
-
-		return tips;
+		return "#基本的英语单词和字母#";
 	}
 }
